@@ -36,6 +36,7 @@ namespace WpfControlLibrary2.Tests
             Assert.Equal("Number 9", root.Name);
             Assert.Equal(new[] { 3, 1 }, Numbers(root));
             Assert.Contains("Name", changed);
+            Assert.Contains("IsChecked", changed);
         }
 
         [Fact]

@@ -93,6 +93,7 @@ namespace WpfControlLibrary2
                 m_number = value;
                 BuildRecursive();
                 OnPropertyChanged(new PropertyChangedEventArgs("Name"));
+                OnPropertyChanged(new PropertyChangedEventArgs("IsChecked"));
             }
         }
         public Recursive Self
