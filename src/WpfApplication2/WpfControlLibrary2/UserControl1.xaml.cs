@@ -11,7 +11,7 @@ namespace WpfControlLibrary2
     /// <summary>
     /// Interaction logic for UserControl1.xaml
     /// </summary>
-    public partial class UserControl1 : UserControl
+    public partial class UserControl1 : UserControl, INotifyPropertyChanged
     {
         Recursive m_recursive;
         List<Recursive> m_recursiveList;
@@ -26,7 +26,11 @@ namespace WpfControlLibrary2
         public List<Recursive> RecursiveList
         {
             get { return m_recursiveList; }
-            set { m_recursiveList = value; }
+            set
+            {
+                m_recursiveList = value;
+                OnPropertyChanged("RecursiveList");
+            }
         }
 
         public UserControl1()
